@@ -4,8 +4,8 @@ pass=0 fail=0
 check() { if [[ $2 == *"$3"* ]]; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; fi; }
 page="<h1>Welcome From Owin Nancy Application</h1>
 <p>This is the sample body of the owin application view</p>"
-for app in 001_WebApplication3 002_KatanaApplication; do
-    out=$(cd $app/src && dotnet run -- / /missing 2>&1)
+for app in WebApplication3 KatanaApplication; do
+    out=$(cd $app && dotnet run -- / /missing 2>&1)
     check $app "$out" "$page"
 done
 check 404 "$out" "404 Not Found"
